@@ -4,10 +4,10 @@ using UnityEngine;
 /// Eases the camera toward the gyroscope attitude each frame instead of snapping to it.
 /// </summary>
 public class CameraMove : MonoBehaviour {
-    Quaternion initialCameraRoation;
+    Quaternion initialCameraRotation;
 
     void Start () {
-        initialCameraRoation = Quaternion.identity;
+        initialCameraRotation = Quaternion.identity;
         Input.gyro.enabled = true;
         Input.gyro.updateInterval = 0.05f;
     }
