@@ -40,7 +40,7 @@ public class Scripts : MonoBehaviour {
                 var instance = (GameObject)Instantiate(prefab, worldpoint, transform.rotation) ;
                 // Turns the cube half a turn about its forward axis after placing it.
                 instance.transform.Rotate(Vector3.forward, 180);
-                SetTexrture2DFromPath( texturePath, instance );
+                SetTexture2DFromPath( texturePath, instance );
             }
         }
         catch (System.Exception e)
@@ -49,7 +49,7 @@ public class Scripts : MonoBehaviour {
         }
     }
 
-    public void SetTexrture2DFromPath(string imgPath, GameObject gameObj) 
+    public void SetTexture2DFromPath(string imgPath, GameObject gameObj) 
     {
         // Reads texture right after creating the request without waiting for it to finish.
         gameObj.GetComponent<MeshRenderer>().material.mainTexture = new WWW(imgPath).texture ;
