@@ -33,8 +33,8 @@ public class Scripts : MonoBehaviour {
                 var  pos_z = System.Convert.ToSingle(nPositionTex[2]) ; 
                 var texturePath = nPositionTex[3] ;
 
-                Vector3 scenepoint = new Vector3(pos_x, pos_y, pos_z) ;
-                Vector3 worldpoint = Camera.main.ScreenToWorldPoint(scenepoint) ;
+                Vector3 screenpoint = new Vector3(pos_x, pos_y, pos_z) ;
+                Vector3 worldpoint = Camera.main.ScreenToWorldPoint(screenpoint) ;
                 
                 var prefab = Resources.Load("Cube") ;  //Replace input materia name your own.
                 var instance = (GameObject)Instantiate(prefab, worldpoint, transform.rotation) ;
